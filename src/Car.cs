@@ -119,7 +119,7 @@ public class Car : Vehicle {
 	public override bool ManualReverse
 	{
 		get {
-			return Drivetrain.autoReverse;
+			return !Drivetrain.autoReverse;
 		}
 		set
 		{

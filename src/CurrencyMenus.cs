@@ -137,9 +137,7 @@ public class CurrencyMenus : MonoBehaviour
         MenuManager.Instance.MenuOpen += HandleMenuOpen;
         MenuManager.Instance.MenuClose += HandleMenuClose;
 
-        // Without includeInactive, close buttons under objects that are inactive at Start are not
-        // hooked.
-        foreach(var closeButton in this.transform.GetComponentsInChildren<CloseMenuCommand>())
+        foreach(var closeButton in this.transform.GetComponentsInChildren<CloseMenuCommand>(true))
         {
             closeButton.GetComponent<Button>().ButtonUp += CancelButtonClicked;
         }
@@ -332,7 +330,7 @@ public class CurrencyMenus : MonoBehaviour
             MenuManager.Instance.MenuClose -= HandleMenuClose;
             MenuManager.Instance.MenuOpen -= HandleMenuOpen;
         }
-        foreach (var closeButton in this.transform.GetComponentsInChildren<CloseMenuCommand>())
+        foreach (var closeButton in this.transform.GetComponentsInChildren<CloseMenuCommand>(true))
         {
             if (closeButton.GetComponent<Button>() != null)
             {

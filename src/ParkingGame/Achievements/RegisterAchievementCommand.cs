@@ -2,10 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using ParkingGame.Settings;
-using ParkingGame.Common.Interfaces;
-using ParkingGame.Common.MessageBroker;
-using ParkingGame.Common.Helpers;
-using ParkingGame.Common;
 
 namespace ParkingGame.Achievements
 {

@@ -1,0 +1,10 @@
+using System.Linq;
+using UnityEngine;
+
+public class Axles : MonoBehaviour
+{
+	public int NumberOfWheelsOnGround()
+	{
+		return GetComponentsInChildren<WheelCollider>().Count(wheel => wheel.isGrounded);
+	}
+}

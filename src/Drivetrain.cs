@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Drivetrain : MonoBehaviour
+{
+	public bool autoReverse = true;
+}

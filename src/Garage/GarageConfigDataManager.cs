@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace Garage
+{
+	public class GarageConfigDataManager : MonoBehaviour
+	{
+		public static GarageConfigDataManager Instance { get; private set; }
+
+		public GarageConfigData Config { get; } = new GarageConfigData();
+
+		void Awake()
+		{
+			Instance = this;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace IAP
+{
+	public class CurrencyOnlyCondition : IAPCondition
+	{
+		protected override void HandlePressed(Button button)
+		{
+			StoreManager.Instance.PurchaseWithCurrency(itemID);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace IAP
+{
+	public class IAPCondition : ButtonCommand
+	{
+		public IAPItemID itemID;
+
+		protected override void HandlePressed(Button button)
+		{
+			StoreManager.Instance.Purchase(itemID);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace ParkingGame.Achievements
+{
+	public enum AchievementName
+	{
+		Achievement01
+	}
+}

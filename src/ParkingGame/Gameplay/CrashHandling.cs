@@ -1,0 +1,11 @@
+namespace ParkingGame.Gameplay
+{
+	public static class CrashHandling
+	{
+		public enum CrashContext
+		{
+			Collision,
+			StuckCrash
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace ParkingGame.Settings
+{
+	public enum GameDifficulty
+	{
+		Easy,
+		Normal,
+		Hard
+	}
+}

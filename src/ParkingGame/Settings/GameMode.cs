@@ -1,0 +1,8 @@
+namespace ParkingGame.Settings
+{
+	public enum GameMode
+	{
+		Career,
+		TimeAttack
+	}
+}

@@ -1,0 +1,5 @@
+public class TouchScreenCarController : CarController
+{
+	public bool canDrive = true;
+	public float steerTime;
+}

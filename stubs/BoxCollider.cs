@@ -1,0 +1,7 @@
+// Unity engine stand-in: BoxCollider.
+namespace UnityEngine
+{
+	public class BoxCollider : Collider
+	{
+	}
+}

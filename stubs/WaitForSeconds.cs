@@ -1,0 +1,13 @@
+// Unity engine stand-in: WaitForSeconds.
+namespace UnityEngine
+{
+	public class WaitForSeconds
+	{
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+}
