@@ -8,17 +8,15 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-	static void Press(Component button) => button.gameObject.SendMessage("OnMouseUpAsButton");
-
 	public static void Main()
 	{
 		var scene = Scene.Build();
 		var car = scene.car;
 		var controller = car.CarController;
-		Press(scene.speedControlButton);
+		Scene.Press(scene.speedControlButton);
 		Console.WriteLine("9. Speed control pressed before the vehicle loaded: " + controller.SpeedControl);
 		Engine.RunFrames(1, 0.25f);
-		Press(scene.speedControlButton);
+		Scene.Press(scene.speedControlButton);
 		Console.WriteLine("9. Pressed after it loaded: " + controller.SpeedControl);
 
 		car.Wipers = true;
@@ -33,9 +31,9 @@ public static class Program
 		car.LeftBlinkers = car.Seatbelts = true;
 		Console.WriteLine("8. Left blinkers " + car.LeftBlinkers + ", right " + car.RightBlinkers + ", seatbelts " + car.Seatbelts);
 
-		Press(scene.leaderboardButton);
+		Scene.Press(scene.leaderboardButton);
 		Console.WriteLine("10. Leaderboard shown: " + GameService.ShownLeaderboard);
-		Press(scene.achievementButton);
+		Scene.Press(scene.achievementButton);
 		Console.WriteLine("11. Achievement01 reported at " + GameService.AchievementProgress["Achievement01"]);
 		Console.WriteLine("12. Garage vehicle name with no garage choice: " + scene.vehicleName.label.Text);
 		scene.garage.Config.CurrentVehicleType = VehicleType.Car7;
@@ -69,13 +67,13 @@ public static class Program
 		scene.store.CurrencyCount = 1200;
 		CurrencyMenus.OpenEndScreen(VehicleType.Car5);
 		Console.WriteLine("13. End screen offer of Car5 with 1200: not-enough dialog open " + menus.NotEnoughCurrencyMenu.gameObject.activeSelf);
-		Press(menus.buyCoinsPackIAPCondition);
+		Scene.Press(menus.buyCoinsPackIAPCondition);
 		Console.WriteLine("15. Pack " + menus.buyCoinsPackIAPCondition.itemID + " pressed, billing unpaid: balance " + scene.store.CurrencyCount);
-		Press(menus.NotEnoughCurrencyMenu.GetComponentsInChildren<CloseMenuCommand>()[0]);
+		Scene.Press(menus.NotEnoughCurrencyMenu.GetComponentsInChildren<CloseMenuCommand>()[0]);
 		CurrencyMenus.OpenEndScreen(VehicleType.Car5);
 		scene.store.CurrencyCount = 3200;
 		Console.WriteLine("15. Balance 3200: enough dialog open " + menus.EnoughCurrencyMenu.gameObject.activeSelf + ", shows " + menus.vehicleNameTxt.text);
-		Press(menus.unlockCarCurrencyCondition);
+		Scene.Press(menus.unlockCarCurrencyCondition);
 		Console.WriteLine("14. Bought: garage vehicle " + scene.garage.Config.CurrentVehicleType + ", balance " + scene.store.CurrencyCount);
 		CurrencyMenus.OpenCommon(VehicleType.Car0);
 		CurrencyMenus.OpenCommon(VehicleType.Car1);

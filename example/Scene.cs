@@ -71,6 +71,9 @@ public class Scene
 		return scene;
 	}
 
+	// A player's press released on the button.
+	public static void Press(Component button) => button.gameObject.SendMessage("OnMouseUpAsButton");
+
 	public static T Add<T>(string name, Transform parent) where T : Component
 	{
 		var obj = new GameObject(name);

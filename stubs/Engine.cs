@@ -15,13 +15,15 @@ namespace UnityEngine
 
 		public static int RunningCoroutines => routines.Count;
 
+		internal static IEnumerable<Component> ActiveComponents => objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components);
+
 		// Each frame: Start on each new active component, then each coroutine whose wait is over goes on.
 		public static void RunFrames(int count, float deltaTime)
 		{
 			for (int i = 0; i < count; i++)
 			{
 				Time += deltaTime;
-				foreach (var behaviour in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => !b.started).ToArray())
+				foreach (var behaviour in ActiveComponents.OfType<MonoBehaviour>().Where(b => !b.started).ToArray())
 				{
 					behaviour.started = true;
 					behaviour.Message("Start");

@@ -21,7 +21,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+			return Engine.ActiveComponents.OfType<T>().FirstOrDefault();
 		}
 
 		// Destroys the object and its children at once; each component gets OnDestroy.

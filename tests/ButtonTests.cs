@@ -11,10 +11,10 @@ public class ButtonTests
 	[Fact]
 	public void SpeedControlButtonWorksOnlyAfterTheVehicleLoaded()
 	{
-		scene.speedControlButton.gameObject.SendMessage("OnMouseUpAsButton");
+		Scene.Press(scene.speedControlButton);
 		Assert.False(scene.car.CarController.SpeedControl);
 		Engine.RunFrames(1, 0.25f);
-		scene.speedControlButton.gameObject.SendMessage("OnMouseUpAsButton");
+		Scene.Press(scene.speedControlButton);
 		Assert.True(scene.car.CarController.SpeedControl);
 	}
 
@@ -24,7 +24,7 @@ public class ButtonTests
 		var console = Console.Out;
 		var log = new StringWriter();
 		Console.SetOut(log);
-		scene.leaderboardButton.gameObject.SendMessage("OnMouseUpAsButton");
+		Scene.Press(scene.leaderboardButton);
 		Console.SetOut(console);
 		Assert.Contains("Career:Hard:Car4:Harbor:", log.ToString());
 		Assert.Equal("Career_Hard_Car4_Harbor", GameService.ShownLeaderboard);
@@ -34,7 +34,7 @@ public class ButtonTests
 	public void AchievementButtonReportsAchievement01Complete()
 	{
 		GameService.AchievementProgress.Clear();
-		scene.achievementButton.gameObject.SendMessage("OnMouseUpAsButton");
+		Scene.Press(scene.achievementButton);
 		Assert.Equal(100f, GameService.AchievementProgress["Achievement01"]);
 	}
 

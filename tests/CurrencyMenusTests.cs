@@ -22,8 +22,6 @@ public class CurrencyMenusTests
 
 	string OpenWindows() => string.Join(" ", menus.transform.parent.GetComponentsInChildren<MenuWindow>().Select(window => window.name));
 
-	static void Press(Component button) => button.gameObject.SendMessage("OnMouseUpAsButton");
-
 	[Fact]
 	public void OpenPicksTheDialogByWhetherThePlayerCanAffordTheVehicle()
 	{
@@ -45,12 +43,12 @@ public class CurrencyMenusTests
 		Assert.Equal(1, packBought);
 		Assert.Equal(("500", "ARROW"), (menus.unlockCarDisplayIAPCurrencyCount.GetComponent<exSpriteFont>().text, menus.vehicleNameTxt.text));
 		Assert.Equal("Images Car1", string.Join(" ", menus.imagesParent.GetComponentsInChildren<Transform>().Select(image => image.name)));
-		Press(menus.unlockCarCurrencyCondition);
+		Scene.Press(menus.unlockCarCurrencyCondition);
 		Assert.False(menus.EnoughCurrencyMenu.gameObject.activeSelf);
 		Assert.Equal((VehicleType)(-1), scene.garage.Config.CurrentVehicleType);
 		scene.gameManager.StartCrashHandlingProcess(CrashHandling.CrashContext.Collision);
 		CurrencyMenus.OpenCommon(VehicleType.Car3);
-		Press(menus.unlockCarCurrencyCondition);
+		Scene.Press(menus.unlockCarCurrencyCondition);
 		Assert.Equal(VehicleType.Car3, scene.garage.Config.CurrentVehicleType);
 		Assert.Equal((2, 1), (vehicleBought, packBought));
 	}
@@ -71,12 +69,12 @@ public class CurrencyMenusTests
 	public void PackBroughtTheVehicleOnlyOnceBillingPays()
 	{
 		CurrencyMenus.OpenCommon(VehicleType.Car5);
-		Press(menus.buyCoinsPackIAPCondition);
+		Scene.Press(menus.buyCoinsPackIAPCondition);
 		Assert.Equal(0, scene.store.CurrencyCount);
 		BillingService.Pays = true;
 		try
 		{
-			Press(menus.buyCoinsPackIAPCondition);
+			Scene.Press(menus.buyCoinsPackIAPCondition);
 		}
 		finally
 		{
@@ -90,7 +88,7 @@ public class CurrencyMenusTests
 	public void CloseButtonClosesTheDialogAndRaisesNothingBought()
 	{
 		CurrencyMenus.OpenCommon(VehicleType.Car1);
-		Press(menus.NotEnoughCurrencyMenu.GetComponentsInChildren<CloseMenuCommand>()[0]);
+		Scene.Press(menus.NotEnoughCurrencyMenu.GetComponentsInChildren<CloseMenuCommand>()[0]);
 		Assert.False(menus.NotEnoughCurrencyMenu.gameObject.activeSelf);
 		Assert.Equal(1, nothingBought);
 	}
