@@ -43,15 +43,14 @@ namespace IAP
 		/// </summary>
 		public IAPItemID GetLowestCurrencyPackAllowingToBuyItem(IAPItemID item)
 		{
-			var lowest = (IAPItemID)(-1);
-			foreach (var pack in IAPStoreData.packCurrency.OrderByDescending(pack => pack.Value))
+			foreach (var pack in IAPStoreData.packCurrency.OrderBy(pack => pack.Value))
 			{
 				if (CurrencyCount + pack.Value >= IAPStoreData.currencyCosts[item])
 				{
-					lowest = pack.Key;
+					return pack.Key;
 				}
 			}
-			return lowest;
+			return (IAPItemID)(-1);
 		}
 
 		public void Purchase(IAPItemID item)
