@@ -39,16 +39,16 @@ public class WaterSurface : MonoBehaviour
 
     private void UpdateQuality()
     {
-        base.GetComponent<Collider>().isTrigger = true;
+        GetComponent<Collider>().isTrigger = true;
         if (IsSlowDevice())
         {
-            lowWater.SetActive(value: true);
-            hqWater.SetActive(value: false);
+            lowWater.SetActive(true);
+            hqWater.SetActive(false);
         }
         else
         {
-            hqWater.SetActive(value: true);
-            lowWater.SetActive(value: false);
+            hqWater.SetActive(true);
+            lowWater.SetActive(false);
         }
     }
 
