@@ -147,25 +147,25 @@ public class CurrencyMenus : MonoBehaviour
 
 	#region Setup
 
-	void HandleMenuOpen(MenuWindow obj)
+	void HandleMenuOpen(MenuWindow menu)
     {
-        if (obj == EnoughCurrencyMenu)
+        if (menu == EnoughCurrencyMenu)
         {
             EnoughCurrencyMenuOpen();
         }
-        else if (obj == NotEnoughCurrencyMenu)
+        else if (menu == NotEnoughCurrencyMenu)
         {
             NotEnoughCurrencyMenuOpen();
         }
     }
 
-    void HandleMenuClose(MenuWindow obj)
+    void HandleMenuClose(MenuWindow menu)
     {
-        if (obj == EnoughCurrencyMenu)
+        if (menu == EnoughCurrencyMenu)
         {
             EnoughCurrencyMenuClose();
         }
-        else if (obj == NotEnoughCurrencyMenu)
+        else if (menu == NotEnoughCurrencyMenu)
         {
             NotEnoughCurrencyMenuClose();
         }
@@ -185,21 +185,21 @@ public class CurrencyMenus : MonoBehaviour
 
 	#region EnoughMenu
 
-    public void changeVehicleTxt(VehicleType obj)
+    public void changeVehicleTxt(VehicleType vehicleType)
     {
         string vehicleAlias;
         // Vehicles missing from aliases show their enum name.
-        if (aliases.TryGetValue(obj, out vehicleAlias))
+        if (aliases.TryGetValue(vehicleType, out vehicleAlias))
             vehicleNameTxt.text = vehicleAlias;
         else
-            vehicleNameTxt.text = obj.ToString();
+            vehicleNameTxt.text = vehicleType.ToString();
     }
 
     void EnoughCurrencyMenuOpen()
     {
         // This is subscribed on every open and removed once per close, so opens and closes must
         // stay paired or the handler runs twice.
-        StoreManager.Instance.InAppPurchuaseSuccess += EnoughCurrencyInAppSuccess;
+        StoreManager.Instance.InAppPurchaseSuccess += EnoughCurrencyInAppSuccess;
 
         if (IAPStoreData.vehiclesToIAPsMap.TryGetValue(vehicleType, out currentIAP))
         {
@@ -230,11 +230,11 @@ public class CurrencyMenus : MonoBehaviour
     {
         if (StoreManager.Instance != null)
         {
-            StoreManager.Instance.InAppPurchuaseSuccess -= EnoughCurrencyInAppSuccess;
+            StoreManager.Instance.InAppPurchaseSuccess -= EnoughCurrencyInAppSuccess;
         }
     }
 
-    void EnoughCurrencyInAppSuccess(string obj)
+    void EnoughCurrencyInAppSuccess(string iapID)
     {
         // The dialog closes before the event is raised, so this class has already run its close
         // handling when subscribers react.
@@ -245,7 +245,7 @@ public class CurrencyMenus : MonoBehaviour
 
         // Any success whose ID is not the vehicle's own item is reported as a currency pack
         // purchase, never as the vehicle itself.
-        if (obj != currentIAP.ToString())
+        if (iapID != currentIAP.ToString())
         {
             OnCurrencyPackContainingSpecificGarageVehicleBought();
         }
@@ -267,7 +267,7 @@ public class CurrencyMenus : MonoBehaviour
 	void NotEnoughCurrencyMenuOpen()
     {
         StoreManager.Instance.CurrencyCountChanged += HandleCurrencyCountChanged;
-        StoreManager.Instance.InAppPurchuaseSuccess += NotEnoughCurrencyInAppSuccess;
+        StoreManager.Instance.InAppPurchaseSuccess += NotEnoughCurrencyInAppSuccess;
         if(IAPStoreData.vehiclesToIAPsMap.TryGetValue(vehicleType,out currentIAP))
         {
             changeVehicleTxt(vehicleType);
@@ -283,7 +283,7 @@ public class CurrencyMenus : MonoBehaviour
     /// Once the balance covers the car, the dialog swaps. The close unsubscribes this handler and
     /// the open subscribes the purchase handler.
     /// </summary>
-    void HandleCurrencyCountChanged(int obj)
+    void HandleCurrencyCountChanged(int currencyCount)
     {
         if (StoreManager.Instance.CanAffordCurrencyPurchase(currentIAP))
         {
@@ -296,7 +296,7 @@ public class CurrencyMenus : MonoBehaviour
     {
         if (StoreManager.Instance != null)
         {
-            StoreManager.Instance.InAppPurchuaseSuccess -= NotEnoughCurrencyInAppSuccess;
+            StoreManager.Instance.InAppPurchaseSuccess -= NotEnoughCurrencyInAppSuccess;
             StoreManager.Instance.CurrencyCountChanged -= HandleCurrencyCountChanged;
         }
     }

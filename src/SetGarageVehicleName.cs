@@ -45,15 +45,15 @@ public class SetGarageVehicleName : MonoBehaviour
         }
     }
 
-    void HandleCurrentGarageVehicleTypeChanged(VehicleType obj)
+    void HandleCurrentGarageVehicleTypeChanged(VehicleType vehicleType)
     {
         string alias;
-        if (aliases.TryGetValue(obj, out alias))
+        if (aliases.TryGetValue(vehicleType, out alias))
         {
             label.Text = alias;
         } else {
             // Types without an alias show their enum name.
-            label.Text = obj.ToString();
+            label.Text = vehicleType.ToString();
         }
     }
 

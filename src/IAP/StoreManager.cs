@@ -16,7 +16,7 @@ namespace IAP
 		public static StoreManager Instance { get; private set; }
 
 		public event Action<int> CurrencyCountChanged;
-		public event Action<string> InAppPurchuaseSuccess;
+		public event Action<string> InAppPurchaseSuccess;
 
 		public int CurrencyCount
 		{
@@ -84,7 +84,7 @@ namespace IAP
 		void PurchaseSucceeded(IAPItemID item)
 		{
 			purchased.Add(item);
-			InAppPurchuaseSuccess?.Invoke(item.ToString());
+			InAppPurchaseSuccess?.Invoke(item.ToString());
 		}
 
 		void Awake()

@@ -25,9 +25,9 @@ namespace ParkingGame.Achievements
             base.HandlePressed(button);
 
             // This instance is used only to obtain its ID.
-            Achievement achivement = new Achievement(AchievementName.Achievement01, 20000, null);
+            Achievement achievement = new Achievement(AchievementName.Achievement01, 20000, null);
             // 100 marks full completion; every press reports Achievement01 whatever the button.
-            AchievementManager.ReportAchievement(achivement.GetAchievementID(), 100.0f);
+            AchievementManager.ReportAchievement(achievement.GetAchievementID(), 100.0f);
             
         }
 
